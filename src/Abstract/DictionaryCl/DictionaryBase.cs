@@ -106,6 +106,22 @@ namespace ClassLibrary.Abstract.DictionaryCl
             return priDictionarry.ContainsKey(key);
         }
 
+        /// <summary>
+        /// True when the key is held with an equal value; a missing key, another value or a
+        /// failure such as a null key gives false.
+        /// </summary>
+        public bool Contains(StructKeyValuePair<TKey, TValue> item)
+        {
+            try
+            {
+                return priDictionarry.TryGetValue(item.Key, out TValue value) && EqualityComparer<TValue>.Default.Equals(value, item.Value);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
         public bool ContainsValue(TValue value)
         {
             return priDictionarry.ContainsValue(value);
