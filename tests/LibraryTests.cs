@@ -179,13 +179,13 @@ namespace ClassLibrary.Tests
         }
 
         [Fact]
-        public void OutOfRangeIndexReadsDefaultAndChangesNothing()
+        public void OutOfRangeIndexReadsDefaultButWritesThrow()
         {
             Items items = NewItems(1);
             Assert.Equal(0, items[5]);
             Assert.Equal(0, items[-1]);
-            items[5] = 9;
-            items.RemoveAt(5);
+            Assert.Throws<ArgumentOutOfRangeException>(() => items[5] = 9);
+            Assert.Throws<ArgumentOutOfRangeException>(() => items.RemoveAt(5));
             Assert.Equal(new[] { 1 }, items);
         }
 

@@ -63,15 +63,9 @@ namespace ClassLibrary.Abstract.CollectionsCl
             } 
             set {
                 // The setter does not check IsReadOnly, unlike Add and Clear, and an out-of-range
-                // index is swallowed by the catch.
+                // index throws ArgumentOutOfRangeException.
                 if (IsNull) return;
-                try
-                {
-                    MyTs[index] = value;
-                }
-                catch (Exception)
-                {
-                }
+                MyTs[index] = value;
             }
         }
 
@@ -107,28 +101,15 @@ namespace ClassLibrary.Abstract.CollectionsCl
             return  MyTs.Contains(item);
         }
         /// <summary>
-        /// Any error from a null array, a bad index or too little room is swallowed, leaving the
-        /// target array possibly partly written.
+        /// A null array, a bad index or too little room throws before anything is copied.
         /// </summary>
         public void CopyTo(int index,CObject[] array, int arrayIndex, int count)
         {
-            try
-            {
-                MyTs.CopyTo(index, array, arrayIndex, count);
-            }
-            catch (Exception)
-            {
-            }
+            MyTs.CopyTo(index, array, arrayIndex, count);
         }
         public void CopyTo(CObject[] array, int arrayIndex=0)
         {
-            try
-            {
-                MyTs.CopyTo(array, arrayIndex);
-            }
-            catch (Exception)
-            {
-            }
+            MyTs.CopyTo(array, arrayIndex);
         }
 
         /// <summary>
@@ -240,17 +221,12 @@ namespace ClassLibrary.Abstract.CollectionsCl
         }
 
         /// <summary>
-        /// An out-of-range index is ignored, and this does not check IsReadOnly.
+        /// An out-of-range index throws ArgumentOutOfRangeException, and this does not check
+        /// IsReadOnly.
         /// </summary>
         public void RemoveAt(int index)
         {
-            try
-            {
-                MyTs.RemoveAt(index);
-            }
-            catch (Exception)
-            {
-            }
+            MyTs.RemoveAt(index);
         }
 
         public CObject[] ToArray()
