@@ -112,14 +112,7 @@ namespace ClassLibrary.Abstract.DictionaryCl
         /// </summary>
         public bool Contains(StructKeyValuePair<TKey, TValue> item)
         {
-            try
-            {
-                return priDictionarry.TryGetValue(item.Key, out TValue value) && EqualityComparer<TValue>.Default.Equals(value, item.Value);
-            }
-            catch (Exception)
-            {
-                return false;
-            }
+            return TryGetValue(item.Key, out TValue value) && EqualityComparer<TValue>.Default.Equals(value, item.Value);
         }
 
         public bool ContainsValue(TValue value)
